@@ -20,6 +20,9 @@ namespace Y_745K
                 Console.WriteLine("\n\nCan you wait? y/n");
 
                 string answer = Console.ReadLine();
+                // At the end of input the program ends instead of asking again.
+                if (answer == null)
+                    return;
                 if (answer == "y")
                 {
                     // The decoy phrase is typed here. Its return value is ignored, and the outer
@@ -33,7 +36,7 @@ namespace Y_745K
                     {
                         Console.WriteLine("Congratulations, you know flag!");
                         Console.ReadKey();
-                        // This is the only exit. Every other path returns to the flag prompt.
+                        // Besides the end of input, this is the only exit. Every other path returns to the flag prompt.
                         System.Environment.Exit(0);
                     }
                     else
@@ -110,12 +113,15 @@ namespace Y_745K
                 while (true) {
                     // Lines are joined with no separator, so the phrase may be typed across
                     // several lines.
-                    ss += Console.ReadLine();
+                    string line = Console.ReadLine();
+                    if (line == null)
+                        break;
+                    ss += line;
                     if (ss == "ElbeBex{N0T_50_345y}")
                         break;
-                    // This clears the buffer only when its length is exactly 21, the length of the
-                    // phrase.
-                    if (ss.Length == 0x15) {
+                    // This clears the buffer once it is longer than the phrase, which it can then
+                    // never match.
+                    if (ss.Length >= 0x15) {
                         Console.WriteLine("Sorry, I forgor the first ones, can you repeat?");
                         ss = "";
                     } 

@@ -5,16 +5,18 @@ using Xunit;
 
 namespace Y_745K
 {
-    // Feeds the given lines, then throws, since Main never returns on its own.
+    // Feeds the given lines, then ends the stream; a loop that keeps reading past the end throws
+    // after a few more reads instead of hanging.
     class ScriptReader : StringReader
     {
+        int readsPastEnd = 0;
         public ScriptReader(params string[] lines) : base(string.Join("\n", lines))
         {
         }
         public override string ReadLine()
         {
             string line = base.ReadLine();
-            if (line == null)
+            if (line == null && ++readsPastEnd > 3)
                 throw new EndOfStreamException();
             return line;
         }
@@ -37,25 +39,30 @@ namespace Y_745K
         }
 
         [Fact]
-        public void MainAnswersEachChoiceAndAsksForAFlagAgain()
+        public void MainAnswersEachChoiceAndEndsWithTheInput()
         {
             MethodInfo main = typeof(scaryThing).Assembly.EntryPoint;
-            string output = Run(() => {
-                TargetInvocationException end = Assert.Throws<TargetInvocationException>(() => main.Invoke(null, new object[] { new string[0] }));
-                Assert.IsType<EndOfStreamException>(end.InnerException);
-            }, "not the flag", "n", "not the flag", "maybe", "y", "ElbeBex{N0T_", "50_345y}");
+            string output = Run(() => main.Invoke(null, new object[] { new string[0] }), "not the flag", "n", "not the flag", "maybe", "y", "ElbeBex{N0T_", "50_345y}");
             Assert.Equal(1, Count(output, "WRONG!\nEnter flag: "));
             Assert.Equal(1, Count(output, "Nonono, You didn't understand me\n\n\nCan you wait? y/n"));
             Assert.Equal(3, Count(output, "Enter flag: "));
-            Assert.EndsWith("Can you spell it?\nEnter flag: \n", output);
+            Assert.EndsWith("Can you spell it?\nEnter flag: \n\n\nCan you wait? y/n\n", output);
         }
 
         [Fact]
-        public void DecoyBufferClearsAtExactly21Characters()
+        public void DecoyBufferClearsOnceItReaches21Characters()
         {
             string result = "";
-            string output = Run(() => result = scaryThing.boo(false), "12345678901234567890", "1", "ElbeBex{N0T_50_345y}");
-            Assert.Equal(1, Count(output, "Sorry, I forgor the first ones, can you repeat?"));
+            string output = Run(() => result = scaryThing.boo(false), "12345678901234567890", "1", "12345678901234567890", "12", "ElbeBex{N0T_50_345y}");
+            Assert.Equal(2, Count(output, "Sorry, I forgor the first ones, can you repeat?"));
+            Assert.Equal("Sorry, it is not a flag!", result);
+        }
+
+        [Fact]
+        public void DecoyEndsWithTheInput()
+        {
+            string result = "";
+            Run(() => result = scaryThing.boo(false), "ElbeBex{N0T_");
             Assert.Equal("Sorry, it is not a flag!", result);
         }
     }
