@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using System.Data;
 
 namespace Y_745K
 {
