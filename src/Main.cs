@@ -11,8 +11,7 @@ namespace Y_745K
 
 
             Console.WriteLine("Enter flag: ");
-            string yourFlag = "";
-            yourFlag = Console.ReadLine();
+            string yourFlag = Console.ReadLine();
             while (true) {
 
 
