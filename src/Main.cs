@@ -107,21 +107,21 @@ namespace Y_745K
             if (!answer)
             {
                 Console.WriteLine("Can you spell it?");
-                string ss = "";
+                string spelled = "";
                 while (true) {
                     // Lines are joined with no separator, so the phrase may be typed across
                     // several lines.
                     string line = Console.ReadLine();
                     if (line == null)
                         break;
-                    ss += line;
-                    if (ss == "ElbeBex{N0T_50_345y}")
+                    spelled += line;
+                    if (spelled == "ElbeBex{N0T_50_345y}")
                         break;
                     // This clears the buffer once it is longer than the phrase, which it can then
                     // never match.
-                    if (ss.Length >= 0x15) {
+                    if (spelled.Length >= 0x15) {
                         Console.WriteLine("Sorry, I forgor the first ones, can you repeat?");
-                        ss = "";
+                        spelled = "";
                     } 
                 }
                 return "Sorry, it is not a flag!";
